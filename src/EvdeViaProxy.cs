@@ -395,11 +395,11 @@ namespace EvdeVia
                 response.failure[0] = new B2011GetBookingResponse.messageFailure { type = "PROXY", message = exception.Message };
             }
 
-            var serializer = new XmlSerializer(typeof(B2011GetBookingResponse.message));
+            var responseSerializer = new XmlSerializer(typeof(B2011GetBookingResponse.message));
 
             using (TextWriter writer = new StringWriter())
             {
-                serializer.Serialize(writer, response);
+                responseSerializer.Serialize(writer, response);
                 return writer.ToString();
             }
         }
@@ -571,11 +571,11 @@ namespace EvdeVia
                 response.failure[0] = new B2011UpdateInventoryResponse.messageFailure { type = "PROXY", message = exception.Message };
             }
 
-            var serializer = new XmlSerializer(typeof(B2011UpdateInventoryResponse.message));
+            var responseSerializer = new XmlSerializer(typeof(B2011UpdateInventoryResponse.message));
 
             using (TextWriter writer = new StringWriter())
             {
-                serializer.Serialize(writer, response);
+                responseSerializer.Serialize(writer, response);
                 return writer.ToString();
             }
         }
@@ -863,6 +863,90 @@ namespace B2011UpdateInventoryRequest
             set
             {
                 this.hotelIdField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public class messageInventoryUpdateRoom
+    {
+        
+        private messageInventoryUpdateRoomInventory[] inventoryField;
+        
+        private string idField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("inventory")]
+        public messageInventoryUpdateRoomInventory[] inventory
+        {
+            get
+            {
+                return this.inventoryField;
+            }
+            set
+            {
+                this.inventoryField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string id
+        {
+            get
+            {
+                return this.idField;
+            }
+            set
+            {
+                this.idField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public class messageInventoryUpdateRoomInventory
+    {
+        
+        private string dateField;
+        
+        private int quantityField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string date
+        {
+            get
+            {
+                return this.dateField;
+            }
+            set
+            {
+                this.dateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int quantity
+        {
+            get
+            {
+                return this.quantityField;
+            }
+            set
+            {
+                this.quantityField = value;
             }
         }
     }
