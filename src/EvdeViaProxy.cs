@@ -199,7 +199,6 @@ namespace EvdeVia
         private void SendUpdateInventory(string url, string login, string password, List<messageWarning> warnings, List<messageFailure> failures, OTA_HotelInvCountNotifRQ rq)
         {
             var base64String = System.Convert.ToBase64String(Encoding.UTF8.GetBytes(login + ":" + password));
-            url = "https://pms.reservit.com/ota/http";
 
             var hotelRequest = WebRequest.Create(url) as HttpWebRequest;
             hotelRequest.KeepAlive = false;
