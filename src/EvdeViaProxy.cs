@@ -171,6 +171,7 @@ namespace EvdeVia
                     request.Inventories.Inventory = inventoryCount.ToArray();
                     SendUpdateInventory(url, messageRequest.authentication.login, messageRequest.authentication.password,
                         warnings, failures, request);
+                    nbRequests++;
                 }
 
                 if (nbRequests > 1)
