@@ -22,7 +22,7 @@ namespace EvdeVia
                 result.origin = res.POS.Where(p => p.BookingChannel != null && p.BookingChannel.Type == "22").Select(p => p.BookingChannel.CompanyName.Value).FirstOrDefault();
                 // The distributor id is the reservation id whose source equals the channel name
                 // found above, so it stays null when no type "22" channel exists.
-                result.distributorId = res.ResGlobalInfo.HotelReservationIDs.Where(i => i.ResID_Source == result.origin).Select(i => i.ResID_Value).FirstOrDefault();
+                result.distributorId = res.ResGlobalInfo.HotelReservationIDs.Where(i => result.origin != null && i.ResID_Source == result.origin).Select(i => i.ResID_Value).FirstOrDefault();
             }
             else
             {
@@ -236,9 +236,9 @@ namespace EvdeVia
                             foreach (var service in res.Services)
                             {
                                 // Only chargeable services with exactly one price in the booking's
-                                // total currency are mapped; this reads the total's currency code,
-                                // so it assumes the total is present whenever services are.
-                                if (service.Price != null && service.InclusiveSpecified && !service.Inclusive && service.Price.Length == 1 && service.Price[0].Base != null && service.Price[0].Base.CurrencyCode == res.ResGlobalInfo.Total.CurrencyCode)
+                                // total currency are mapped; without a total, only services
+                                // priced with no currency code match.
+                                if (service.Price != null && service.InclusiveSpecified && !service.Inclusive && service.Price.Length == 1 && service.Price[0].Base != null && service.Price[0].Base.CurrencyCode == res.ResGlobalInfo.Total?.CurrencyCode)
                                 {
 
                                     int quantity = 1;

@@ -89,6 +89,10 @@ namespace EvdeVia.Tests
             Assert.Equal(new[] { "BRK 15 x3", "BRK 18 x1", "DOG 10 x1" }, booking.rooms[0].extras.Select(e => $"{e.extraCode} {e.unitPrice} x{e.quantity}"));
             Assert.All(booking.rooms[0].extras, e => Assert.Equal((PricingType.PerStay, 0), (e.pricingType, e.inclusive)));
             Assert.Null(booking.rooms[1].extras);
+
+            booking = Map("<HotelReservation ID=\"R2\" ResStatus=\"Book\"><RoomStays>" + Room("DBL") + "</RoomStays><Services>"
+                + Service("BRK", "Quantity=\"1\" Inclusive=\"false\"", "15") + "</Services><ResGlobalInfo/></HotelReservation>");
+            Assert.Empty(booking.rooms[0].extras);
         }
 
         [Fact]
