@@ -144,7 +144,7 @@ namespace EvdeVia
                                 request.Inventories.Inventory = inventoryCount.ToArray();
 
                                 SendUpdateInventory(url, messageRequest.authentication.login, messageRequest.authentication.password,
-                                    warnings, failures, request);
+                                    warnings, failures, request, readTimeout);
 
                                 inventory = null;
                                 previousQuantity = null;
@@ -170,7 +170,7 @@ namespace EvdeVia
                 {
                     request.Inventories.Inventory = inventoryCount.ToArray();
                     SendUpdateInventory(url, messageRequest.authentication.login, messageRequest.authentication.password,
-                        warnings, failures, request);
+                        warnings, failures, request, readTimeout);
                     nbRequests++;
                 }
 
@@ -197,14 +197,14 @@ namespace EvdeVia
             }
         }
 
-        private void SendUpdateInventory(string url, string login, string password, List<messageWarning> warnings, List<messageFailure> failures, OTA_HotelInvCountNotifRQ rq)
+        private void SendUpdateInventory(string url, string login, string password, List<messageWarning> warnings, List<messageFailure> failures, OTA_HotelInvCountNotifRQ rq, int readTimeout)
         {
             var base64String = System.Convert.ToBase64String(Encoding.UTF8.GetBytes(login + ":" + password));
 
             var hotelRequest = WebRequest.Create(url) as HttpWebRequest;
             hotelRequest.KeepAlive = false;
-            hotelRequest.Timeout = 60000;
-            hotelRequest.ReadWriteTimeout = 60000;
+            hotelRequest.Timeout = readTimeout;
+            hotelRequest.ReadWriteTimeout = readTimeout;
             hotelRequest.Method = "POST";
             hotelRequest.ContentType = "text/xml; charset=UTF-8";
 
