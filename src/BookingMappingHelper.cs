@@ -14,11 +14,11 @@ namespace EvdeVia
             result.id = res.ID;
             if (res.POS != null)
             {
-                int objChannelId = 0;
+                int channelId = 0;
                 // The channel id and name come from the first point of sale of booking-channel
                 // type "22"; a missing or non-numeric code leaves the id at 0.
-                int.TryParse(res.POS.Where(p => p.BookingChannel != null && p.BookingChannel.Type == "22").Select(p => p.BookingChannel.CompanyName.Code).FirstOrDefault(), out objChannelId);
-                result.originId = objChannelId;
+                int.TryParse(res.POS.Where(p => p.BookingChannel != null && p.BookingChannel.Type == "22").Select(p => p.BookingChannel.CompanyName.Code).FirstOrDefault(), out channelId);
+                result.originId = channelId;
                 result.origin = res.POS.Where(p => p.BookingChannel != null && p.BookingChannel.Type == "22").Select(p => p.BookingChannel.CompanyName.Value).FirstOrDefault();
                 // The distributor id is the reservation id whose source equals the channel name
                 // found above, so it stays null when no type "22" channel exists.
@@ -249,8 +249,7 @@ namespace EvdeVia
                                     {
                                         quantity = 1;
                                     }
-                                    decimal amountAfterTax = default(decimal);
-                                    amountAfterTax = service.Price[0].Base.AmountAfterTax;
+                                    decimal amountAfterTax = service.Price[0].Base.AmountAfterTax;
                                     // Services with the same code and unit price are summed into
                                     // one per-stay extra; a different price for the same code
                                     // gives its own line.
