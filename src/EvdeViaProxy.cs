@@ -65,7 +65,6 @@ namespace EvdeVia
                 BaseInvCountType inventory = null;
                 int? previousQuantity = null;
                 DateTime? previousStart = null;
-                string previousInvCode = null;
                 int nbUpdate = 0;
                 int nbRequests = 0;
 
@@ -126,7 +125,6 @@ namespace EvdeVia
                             }
                         }
 
-                        previousInvCode = room.id;
                         previousQuantity = invCount.quantity;
                         previousStart = DateTime.ParseExact(invCount.date, "yyyy-MM-dd", Thread.CurrentThread.CurrentCulture);
 
@@ -149,7 +147,6 @@ namespace EvdeVia
                                 inventory = null;
                                 previousQuantity = null;
                                 previousStart = null;
-                                previousInvCode = null;
                                 nbUpdate = 0;
                                 inventoryCount.Clear();
                                 request.EchoToken = Guid.NewGuid().ToString();
@@ -536,7 +533,6 @@ namespace EvdeVia
 
                     var warnings = new List<messageWarning>();
                     var failures = new List<messageFailure>();
-                    var bookings = new List<B2011GetBookingResponse.Booking>();
 
                     if (confirmAck_response.Items != null)
                     {
